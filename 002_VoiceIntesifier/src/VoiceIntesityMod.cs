@@ -34,7 +34,7 @@ namespace VoiceIntesifier
             {
               
                 // Spectators never sync, and calls made with doSync false are left alone.
-                if (!SNet.IsSpectator & doSync)
+                if (!SNet.IsSpectator && doSync)
                 {
                     SyncLocalDramaState(state);
                 }
@@ -46,7 +46,7 @@ namespace VoiceIntesifier
             {
                 // Slots already holding this state are skipped, so an unchanged state sends no
                 // sync.
-                if (!(DramaManager.SyncedPlayerStates[i] == state))
+                if (DramaManager.SyncedPlayerStates[i] != state)
                 {
                     if  (IncludeAllPlayers  || IsCharacterIDLocal(i))
                     {
@@ -83,7 +83,7 @@ namespace VoiceIntesifier
                 int CharacterIndex = SNet.Master.CharacterIndex;
                 for (int i = 0; i < DramaManager.SyncedPlayerStates.Length; i++)
                 {
-                    if (CharacterIndex.Equals(i))
+                    if (CharacterIndex == i)
                     {
                         if (DramaManager.SyncedPlayerStates[i] == DRAMA_State.Encounter)
                         {
