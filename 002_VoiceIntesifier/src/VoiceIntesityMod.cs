@@ -8,7 +8,7 @@ using UnityEngine;
 
 namespace VoiceIntesifier
 {
-    [BepInPlugin("com.VoiceIntensity", "VoiceIntensity", "1.0.0")]
+    [BepInPlugin(GUID, MODNAME, VERSION)]
     public class VoiceIntesityMod : BasePlugin
     {
         public const string MODNAME = "VoiceIntensity";
